@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace ToolsV
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Visual styles must be enabled before the first form is created, which happens in the
+            // Run argument.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
