@@ -252,7 +252,7 @@ namespace ToolsV
 			if (!File.Exists(logPath + "GTAV.ico"))
 			{
 				WebClient icon = new WebClient();
-				Uri iconUri = new Uri("https://files.example/toolsv/GTAV.ico");
+				Uri iconUri = new Uri(Settings.Default.FilesURL + "GTAV.ico");
 
 				if (!Directory.Exists(logPath)) Directory.CreateDirectory(logPath);
 
@@ -318,7 +318,7 @@ namespace ToolsV
 
 		private void itemMigrationTool_Click(object sender, EventArgs e)
 		{
-			string url = "https://files.example/toolsv/GTAV%20Migration%20Tool.exe";
+			string url = Settings.Default.FilesURL + "GTAV%20Migration%20Tool.exe";
 			string migrationPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ToolsV";
 
 			if (!Directory.Exists(migrationPath))
@@ -650,7 +650,7 @@ namespace ToolsV
 			// Run this to get the main steam folder.
 			string steamInsFolder = SteamFolder();
 
-			if (Directory.Exists(steamInsFolder + "\\steamapps\\common"))
+			if (!Directory.Exists(steamInsFolder + "\\steamapps\\common"))
 			{
 				Directory.CreateDirectory(steamInsFolder + "\\steamapps\\common");
 			}
@@ -686,7 +686,7 @@ namespace ToolsV
 		private void CheckForUpdate()
 		{
 			string txtPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ToolsV";
-			Uri txtUrl = new Uri("https://files.example/toolsv/version.txt");
+			Uri txtUrl = new Uri(Settings.Default.VersionFileURL);
 
 			WebClient webClient = new WebClient();
 
