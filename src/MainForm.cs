@@ -259,7 +259,7 @@ namespace ToolsV
 				try
 				{
 					icon.DownloadFileAsync(iconUri, logPath + "GTAV.ico");
-					icon.DownloadDataCompleted += IconDL_DownloadDataCompleted;
+					icon.DownloadFileCompleted += IconDL_DownloadDataCompleted;
 				}
 				catch (Exception ex)
 				{
@@ -571,7 +571,7 @@ namespace ToolsV
 			Environment.Exit(0);
 		}
 
-		private void IconDL_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
+		private void IconDL_DownloadDataCompleted(object sender, AsyncCompletedEventArgs e)
 		{
 			IconDownloaded = true;
 			Icon = new System.Drawing.Icon(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ToolsV\\GTAV.ico");

@@ -94,7 +94,7 @@ namespace ToolsV
                 if (GTADirFiles[i].Contains(".asi"))
                 {
                     // Strips the folder prefix: "C:\Game\x.asi" becomes "x.asi".
-                    string CleanModName = GTAFilesCopy[i].Replace(InstallFolder + "\\", "");
+                    string CleanModName = Path.GetFileName(GTAFilesCopy[i]);
                     listEnabled.Items.Add(CleanModName);
                 }
             }
@@ -104,7 +104,7 @@ namespace ToolsV
             {
                 if (GTADisabledDirFiles.Length != 0)
                 {
-                    string CleanModName = GTADisabledFilesCopy[i].Replace(InstallFolder + "\\ToolsV_Mods\\", "");
+                    string CleanModName = Path.GetFileName(GTADisabledFilesCopy[i]);
                     listDisabled.Items.Add(CleanModName);
                 }
             }

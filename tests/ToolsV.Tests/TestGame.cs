@@ -46,8 +46,6 @@ namespace ToolsV.Tests
             server.Start();
             new Thread(Serve) { IsBackground = true }.Start();
 
-            Settings.Default["FilesURL"] = FilesURL;
-            Settings.Default["VersionFileURL"] = FilesURL + "version.txt";
             Served["version.txt"] = Encoding.ASCII.GetBytes(Settings.Default.AppVersion);
             MemoryStream icon = new MemoryStream();
             SystemIcons.Application.Save(icon);
@@ -89,13 +87,15 @@ namespace ToolsV.Tests
                 key.SetValue("Language", "en-US");
                 key.SetValue("PatchVersion", "1.0.2699.16");
             }
-            // Off, so that no start opens the outdated-ScriptHookV box or ends the test run.
-            Settings.Default.CheckScriptHook = false;
-            Settings.Default.AutoClose = false;
         }
 
         public static MainForm Start()
         {
+            Settings.Default["FilesURL"] = FilesURL;
+            Settings.Default["VersionFileURL"] = FilesURL + "version.txt";
+            // Off, so that no start opens the outdated-ScriptHookV box or ends the test run.
+            Settings.Default.CheckScriptHook = false;
+            Settings.Default.AutoClose = false;
             MainForm form = new MainForm();
             form.Show();
             return form;

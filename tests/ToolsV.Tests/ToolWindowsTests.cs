@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using ToolsV.Properties;
 using Xunit;
 using static ToolsV.Tests.TestGame;
 
@@ -41,6 +42,56 @@ namespace ToolsV.Tests
             string exe = Environment.GetCommandLineArgs()[0];
             Assert.Equal(new[] { exe, Path.GetDirectoryName(exe), "/spoff /bypass", Folder + "\\GTAVLauncher.exe" }, strings);
             Assert.Equal(at + 4, link.Length);
+        }
+
+        [Fact]
+        public void ModManagerListsModsByNameAndMovesThemBothWays()
+        {
+            Rockstar("x.asi", "dinput8.dll");
+            Directory.CreateDirectory(Folder + "/ToolsV_Mods");
+            File.WriteAllText(Folder + "/ToolsV_Mods/scripthookv.dll", "");
+            MainForm form = Start();
+            Part<ToolStripMenuItem>(form, "itemModManager").PerformClick();
+            ModManager manager = Application.OpenForms.OfType<ModManager>().Last();
+            ListBox enabled = Part<ListBox>(manager, "listEnabled"), disabled = Part<ListBox>(manager, "listDisabled");
+
+            // Only .asi files count as enabled; every file in ToolsV_Mods counts as disabled.
+            Assert.Equal(new[] { "x.asi" }, enabled.Items.Cast<string>());
+            Assert.Equal(new[] { "scripthookv.dll" }, disabled.Items.Cast<string>());
+
+            enabled.SelectedItem = "x.asi";
+            Part<Button>(manager, "btnDisable").PerformClick();
+            Assert.True(File.Exists(Folder + "/ToolsV_Mods/x.asi"));
+            Assert.Empty(enabled.Items);
+            Assert.Equal(new[] { "scripthookv.dll", "x.asi" }, disabled.Items.Cast<string>());
+
+            disabled.SelectedItem = "x.asi";
+            Part<Button>(manager, "btnEnable").PerformClick();
+            Assert.True(File.Exists(Folder + "/x.asi"));
+            Assert.Equal(new[] { "x.asi" }, enabled.Items.Cast<string>());
+        }
+
+        [Fact]
+        public void SettingsCheckBoxesWriteTheSettingsAndClosingKeepsThem()
+        {
+            Rockstar();
+            MainForm form = Start();
+            Part<ToolStripMenuItem>(form, "itemSettings").PerformClick();
+            SettingsForm settings = Application.OpenForms.OfType<SettingsForm>().Last();
+            Assert.False(Part<CheckBox>(settings, "chkSHVer").Checked);
+
+            Part<CheckBox>(settings, "chkSHVer").Checked = true;
+            Part<CheckBox>(settings, "checkboxClose").Checked = true;
+            Assert.True(Settings.Default.CheckScriptHook);
+            Assert.True(Settings.Default.AutoClose);
+
+            settings.Close();
+            Settings.Default.CheckScriptHook = false;
+            Settings.Default.AutoClose = false;
+            Settings.Default.Reload();
+            Assert.True(Settings.Default.CheckScriptHook);
+            Assert.True(Settings.Default.AutoClose);
+            Settings.Default.AutoClose = false;
         }
 
         [Fact]
