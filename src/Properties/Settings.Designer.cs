@@ -1,8 +1,8 @@
 namespace ToolsV.Properties
 {
     /// <summary>
-    /// The program's settings; App.config holds their values. User-scoped ones are kept between
-    /// starts by Save.
+    /// The program's settings; App.config holds the application-scoped values. User-scoped ones
+    /// start at the defaults given here and are kept between starts by Save.
     /// </summary>
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
     {
