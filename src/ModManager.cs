@@ -49,7 +49,7 @@ namespace ToolsV
 
         private void btnEnable_Click(object sender, EventArgs e)
         {
-            String CurMod = listDisabled.GetItemText(listDisabled.SelectedItem);
+            String CurMod = listDisabled.GetItemText(listDisabled.SelectedItem ?? "");
             // GetItemText returns an empty string when nothing is selected, so no file is moved.
             if (CurMod == "") return;
 
@@ -66,7 +66,7 @@ namespace ToolsV
 
         private void btnDisable_Click(object sender, EventArgs e)
         {
-            String CurMod = listEnabled.GetItemText(listEnabled.SelectedItem);
+            String CurMod = listEnabled.GetItemText(listEnabled.SelectedItem ?? "");
             if (CurMod == "") return;
 
             String modFile = InstallFolder + "\\" + CurMod;

@@ -59,6 +59,14 @@ namespace ToolsV.Tests
             Assert.Equal(new[] { "x.asi" }, enabled.Items.Cast<string>());
             Assert.Equal(new[] { "scripthookv.dll" }, disabled.Items.Cast<string>());
 
+            // With nothing selected, either button moves nothing.
+            Part<Button>(manager, "btnDisable").PerformClick();
+            Part<Button>(manager, "btnEnable").PerformClick();
+            Assert.True(File.Exists(Folder + "/x.asi"));
+            Assert.True(File.Exists(Folder + "/ToolsV_Mods/scripthookv.dll"));
+            Assert.Equal(new[] { "x.asi" }, enabled.Items.Cast<string>());
+            Assert.Equal(new[] { "scripthookv.dll" }, disabled.Items.Cast<string>());
+
             enabled.SelectedItem = "x.asi";
             Part<Button>(manager, "btnDisable").PerformClick();
             Assert.True(File.Exists(Folder + "/ToolsV_Mods/x.asi"));
