@@ -80,6 +80,7 @@ namespace ToolsV
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message);
+				if (instFldr == null) Environment.Exit(0); // No install folder was found, so there is nothing to work on.
 			}
 
 			// Make a ToolsV_Mods folder, if one is not already made.
@@ -94,8 +95,8 @@ namespace ToolsV
 			{
 				if (File.Exists(labelInstallFolder.Text + "\\scripthookv.dll")) //Check if ScriptHookV.dll is in the game installation folder.
 				{
-					double gtaVersion = Convert.ToDouble(labelPatchVersion.Text.Replace(".", ""));
-					double scriptHookVersion = Convert.ToDouble(FileVersionInfo.GetVersionInfo(labelInstallFolder.Text + "\\scripthookv.dll").FileVersion.ToString().Replace(".", ""));
+					Version gtaVersion = new Version(labelPatchVersion.Text);
+					Version scriptHookVersion = new Version(FileVersionInfo.GetVersionInfo(labelInstallFolder.Text + "\\scripthookv.dll").FileVersion.ToString());
 					if (gtaVersion > scriptHookVersion)
 					{
 						MessageBox.Show("ScriptHoookV is outdated!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -375,8 +376,8 @@ namespace ToolsV
 			if (File.Exists(labelInstallFolder.Text + "\\scripthookv.dll")) //Check if ScriptHookV.dll is in the game installation folder.
 			{
 				string tags = "";
-				double gtaVersion = Convert.ToDouble(labelPatchVersion.Text.Replace(".", ""));
-				double scriptHookVersion = Convert.ToDouble(FileVersionInfo.GetVersionInfo(labelInstallFolder.Text + "\\scripthookv.dll").FileVersion.ToString().Replace(".", ""));
+				Version gtaVersion = new Version(labelPatchVersion.Text);
+				Version scriptHookVersion = new Version(FileVersionInfo.GetVersionInfo(labelInstallFolder.Text + "\\scripthookv.dll").FileVersion.ToString());
 				if (gtaVersion > scriptHookVersion)
 				{
 					tags = "ScriptHookV is outdated!";
@@ -393,8 +394,8 @@ namespace ToolsV
 			else if (File.Exists(labelInstallFolder.Text + "\\ToolsV_Mods\\scripthookv.dll"))
 			{
 				string tags = "";
-				double gtaVersion = Convert.ToDouble(labelPatchVersion.Text.Replace(".", ""));
-				double scriptHookVersion = Convert.ToDouble(FileVersionInfo.GetVersionInfo(labelInstallFolder.Text + "\\ToolsV_Mods\\scripthookv.dll").FileVersion.ToString().Replace(".", ""));
+				Version gtaVersion = new Version(labelPatchVersion.Text);
+				Version scriptHookVersion = new Version(FileVersionInfo.GetVersionInfo(labelInstallFolder.Text + "\\ToolsV_Mods\\scripthookv.dll").FileVersion.ToString());
 				if (gtaVersion > scriptHookVersion)
 				{
 					tags = "ScriptHookV is outdated!";
@@ -579,12 +580,15 @@ namespace ToolsV
 
 		void CheckVersion_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
 		{
+			if (e.Error != null) return; // No version.txt was downloaded, so there is nothing to compare.
 			string txtPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ToolsV";
 			string ytv = File.ReadAllText(txtPath + "\\version.txt");
 			string crv = Settings.Default.AppVersion;
 
-			int yVer = Convert.ToInt16(ytv.Replace(".", ""));
-			int cRVer = Convert.ToInt16(crv.Replace(".", ""));
+			// Versions are compared part by part, so "2.0" is newer than "1.9.5".
+			Version yVer;
+			Version cRVer = new Version(crv);
+			if (!Version.TryParse(ytv, out yVer)) return;
 
 			if (yVer > cRVer)
 			{
@@ -742,31 +746,37 @@ namespace ToolsV
 				Directory.CreateDirectory(ToolsVModsFolder);
 			}
 
+			// Only names ending in a mod's name match, and the game folder's copy replaces one held in ToolsV_Mods.
 			for (int i = 0; i < files.Length; i++)
 			{
-				if (files[i].ToLower().Contains("scripthookv.dll"))
+				if (files[i].ToLower().EndsWith("scripthookv.dll"))
 				{
+					File.Delete(ToolsVModsFolder + "\\scripthookv.dll");
 					File.Move(gtaFolder + "\\scripthookv.dll", ToolsVModsFolder + "\\scripthookv.dll");
 				}
 
-				if (files[i].ToLower().Contains("scripthookvdotnet.dll"))
+				if (files[i].ToLower().EndsWith("scripthookvdotnet.dll"))
 				{
+					File.Delete(ToolsVModsFolder + "\\scripthookvdotnet.dll");
 					File.Move(gtaFolder + "\\scripthookvdotnet.dll", ToolsVModsFolder + "\\scripthookvdotnet.dll");
 				}
 
-				if (files[i].ToLower().Contains("dsound.dll"))
+				if (files[i].ToLower().EndsWith("dsound.dll"))
 				{
+					File.Delete(ToolsVModsFolder + "\\dsound.dll");
 					File.Move(gtaFolder + "\\dsound.dll", ToolsVModsFolder + "\\dsound.dll");
 				}
 
-				if (files[i].ToLower().Contains("dinput8.dll"))
+				if (files[i].ToLower().EndsWith("dinput8.dll"))
 				{
+					File.Delete(ToolsVModsFolder + "\\dinput8.dll");
 					File.Move(gtaFolder + "\\dinput8.dll", ToolsVModsFolder + "\\dinput8.dll");
 				}
 
-				if (files[i].ToLower().Contains(".asi"))
+				if (files[i].ToLower().EndsWith(".asi"))
 				{
 					string rs = files[i].Replace(gtaFolder, "");
+					File.Delete(ToolsVModsFolder + rs);
 					File.Move(files[i], ToolsVModsFolder + rs);
 				}
 			}
@@ -815,7 +825,8 @@ namespace ToolsV
 				for (int i = 0; i < tModsFiles.Length; i++)
 				{
 					string rs = tModsFiles[i].Replace(tfolder, "");
-					File.Move(tModsFiles[i], gtaFolder + rs);
+					// A copy already in the game folder is the one in use: it stays, and so does the held one.
+					if (!File.Exists(gtaFolder + rs)) File.Move(tModsFiles[i], gtaFolder + rs);
 				}
 			}
 
@@ -845,31 +856,37 @@ namespace ToolsV
 			string gtaFolder = labelInstallFolder.Text;
 			string ToolsVModsFolder = gtaFolder + "\\ToolsV_Mods";
 
+			// Only names ending in a mod's name match, and the game folder's copy replaces one held in ToolsV_Mods.
 			for (int i = 0; i < files.Length; i++)
 			{
-				if (files[i].ToLower().Contains("scripthookv.dll"))
+				if (files[i].ToLower().EndsWith("scripthookv.dll"))
 				{
+					File.Delete(ToolsVModsFolder + "\\scripthookv.dll");
 					File.Move(gtaFolder + "\\scripthookv.dll", ToolsVModsFolder + "\\scripthookv.dll");
 				}
 
-				if (files[i].ToLower().Contains("scripthookvdotnet.dll"))
+				if (files[i].ToLower().EndsWith("scripthookvdotnet.dll"))
 				{
+					File.Delete(ToolsVModsFolder + "\\scripthookvdotnet.dll");
 					File.Move(gtaFolder + "\\scripthookvdotnet.dll", ToolsVModsFolder + "\\scripthookvdotnet.dll");
 				}
 
-				if (files[i].ToLower().Contains("dsound.dll"))
+				if (files[i].ToLower().EndsWith("dsound.dll"))
 				{
+					File.Delete(ToolsVModsFolder + "\\dsound.dll");
 					File.Move(gtaFolder + "\\dsound.dll", ToolsVModsFolder + "\\dsound.dll");
 				}
 
-				if (files[i].ToLower().Contains("dinput8.dll"))
+				if (files[i].ToLower().EndsWith("dinput8.dll"))
 				{
+					File.Delete(ToolsVModsFolder + "\\dinput8.dll");
 					File.Move(gtaFolder + "\\dinput8.dll", ToolsVModsFolder + "\\dinput8.dll");
 				}
 
-				if (files[i].ToLower().Contains(".asi"))
+				if (files[i].ToLower().EndsWith(".asi"))
 				{
 					string rs = files[i].Replace(gtaFolder, "");
+					File.Delete(ToolsVModsFolder + rs);
 					File.Move(files[i], ToolsVModsFolder + rs);
 				}
 			}

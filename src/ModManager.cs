@@ -54,7 +54,8 @@ namespace ToolsV
             if (CurMod == "") return;
 
             String modFile = InstallFolder + "\\" + CurMod;
-            // File.Move throws if a file of that name already exists in the destination folder.
+            // The chosen file replaces one of the same name in the destination folder.
+            File.Delete(modFile);
             File.Move(DisabledModFolder + "\\" + CurMod, modFile);
             // Both folders are read again before the lists are rebuilt, so the lists follow what
             // is on disk.
@@ -70,6 +71,7 @@ namespace ToolsV
             if (CurMod == "") return;
 
             String modFile = InstallFolder + "\\" + CurMod;
+            File.Delete(DisabledModFolder + "\\" + CurMod);
             File.Move(modFile, DisabledModFolder + "\\" + CurMod);
             UpdateModLists();
             listEnabled.Items.Clear();
@@ -90,8 +92,8 @@ namespace ToolsV
         {
             for (int i = 0; i < GTADirFiles.Length; i++)
             {
-                // The match is on ".asi" anywhere in the full path, not only at the end.
-                if (GTADirFiles[i].Contains(".asi"))
+                // Only names ending in ".asi" match, so backups such as "x.asi.bak" are left out.
+                if (GTADirFiles[i].EndsWith(".asi"))
                 {
                     // Strips the folder prefix: "C:\Game\x.asi" becomes "x.asi".
                     string CleanModName = Path.GetFileName(GTAFilesCopy[i]);

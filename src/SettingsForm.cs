@@ -81,10 +81,16 @@ namespace ToolsV
             string fromFile = File.ReadAllText(Destination + @"\version.txt");
             string currentVersion = Settings.Default.AppVersion;
 
-            // Dots are removed and the digits read as one number, e.g. "1.2.3" becomes 123.
-            // Convert.ToInt16 throws above 32767 or on any non-digit text.
-            int Ver1 = Convert.ToInt16(fromFile.Replace(".", null));  // Result: ToolsV file found online
-            int Ver2 = Convert.ToInt16(currentVersion.Replace(".", null));  // Result: ToolsV file installed
+            // Versions are compared part by part, so "2.0" is newer than "1.9.5".
+            Version Ver1;  // Result: ToolsV file found online
+            Version Ver2 = new Version(currentVersion);  // Result: ToolsV file installed
+            if (!Version.TryParse(fromFile, out Ver1))
+            {
+                MessageBox.Show("The version file holds no version: " + fromFile, "Error",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Error);
+                return;
+            }
 
             if (Ver1 > Ver2) // If version on server is higher that current version
             {

@@ -89,31 +89,38 @@ namespace ToolsV.Tests
         public void WithoutModsMovesTheModsIntoToolsVModsAndLeavesTheGameFiles()
         {
             // Lower case: these four are moved by that name, and Mono's file names are case-sensitive.
-            Rockstar("scripthookv.dll", "scripthookvdotnet.dll", "dinput8.dll", "dsound.dll", "a.asi", "b.asi", "GTA5.exe", "steam_api64.dll");
+            Rockstar("scripthookv.dll", "scripthookvdotnet.dll", "dinput8.dll", "dsound.dll", "a.asi", "b.asi", "GTA5.exe", "steam_api64.dll", "scripthookv.dll.bak");
+            // A copy held from before is replaced by the game folder's; a backup is no mod.
+            Directory.CreateDirectory(Folder + "/ToolsV_Mods");
+            File.WriteAllText(Folder + "/ToolsV_Mods/scripthookv.dll", "held");
             MainForm form = Start();
             Part<Button>(form, "buttonSPNoMods").PerformClick();
 
             WaitFor(() => File.Exists(Folder + "/launched.txt"));
             foreach (string mod in new[] { "scripthookv.dll", "scripthookvdotnet.dll", "dinput8.dll", "dsound.dll", "a.asi", "b.asi" })
                 Assert.True(File.Exists(Folder + "/ToolsV_Mods/" + mod), mod);
-            Assert.Equal(new[] { "GTA5.exe", "GTAVLauncher.exe", "commandline.txt", "launched.txt", "steam_api64.dll" },
+            Assert.Equal("scripthookv.dll", File.ReadAllText(Folder + "/ToolsV_Mods/scripthookv.dll"));
+            Assert.Equal(new[] { "GTA5.exe", "GTAVLauncher.exe", "commandline.txt", "launched.txt", "scripthookv.dll.bak", "steam_api64.dll" },
                 Directory.GetFiles(Folder).Select(Path.GetFileName).OrderBy(name => name, StringComparer.Ordinal));
         }
 
         [Fact]
         public void WithModsMovesEveryDisabledFileBack()
         {
-            Rockstar();
+            // b.asi is in the game folder too: that copy, the one in use, stays.
+            Rockstar("b.asi");
             Directory.CreateDirectory(Folder + "/ToolsV_Mods");
             File.WriteAllText(Folder + "/ToolsV_Mods/a.asi", "");
             File.WriteAllText(Folder + "/ToolsV_Mods/scripthookv.dll", "");
+            File.WriteAllText(Folder + "/ToolsV_Mods/b.asi", "held");
             MainForm form = Start();
             Part<Button>(form, "buttonSPMods").PerformClick();
 
             WaitFor(() => File.Exists(Folder + "/launched.txt"));
             Assert.True(File.Exists(Folder + "/a.asi"));
             Assert.True(File.Exists(Folder + "/scripthookv.dll"));
-            Assert.Empty(Directory.GetFiles(Folder + "/ToolsV_Mods"));
+            Assert.Equal("b.asi", File.ReadAllText(Folder + "/b.asi"));
+            Assert.Equal(new[] { "b.asi" }, Directory.GetFiles(Folder + "/ToolsV_Mods").Select(Path.GetFileName));
         }
 
         [Fact]
