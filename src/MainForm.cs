@@ -153,11 +153,6 @@ namespace ToolsV
 				// This loop saves the user from doing it manually.
 				for (int i = 0; i < arguments.Length; i++)
 				{
-					int arrayLength = arguments.Length;
-					int loopVal = i;
-
-					int loopIteration = (arrayLength - loopVal);
-
 					// Launch mode arguments
 					if (arguments[i].ToLower() == "/sp")
 					{
@@ -222,7 +217,7 @@ namespace ToolsV
 
 					// Once we reach the limit of arguments (after we pass all arguments),
 					// launch the game in the requested mode.
-					if (loopIteration == 1)
+					if (arguments.Length - i == 1)
 					{
 						//launchMode not null or empty
 						if (launchMode != null && launchMode != "")
