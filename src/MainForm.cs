@@ -244,18 +244,18 @@ namespace ToolsV
 				} //for loop end
 			} // if argument values are entered
 
-			string logPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ToolsV\\";
-			if (!File.Exists(logPath + "GTAV.ico"))
+			string toolsVFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ToolsV\\";
+			if (!File.Exists(toolsVFolder + "GTAV.ico"))
 			{
 				WebClient icon = new WebClient();
 				Uri iconUri = new Uri(Settings.Default.FilesURL + "GTAV.ico");
 
-				if (!Directory.Exists(logPath)) Directory.CreateDirectory(logPath);
+				if (!Directory.Exists(toolsVFolder)) Directory.CreateDirectory(toolsVFolder);
 
 				try
 				{
-					icon.DownloadFileAsync(iconUri, logPath + "GTAV.ico");
-					icon.DownloadFileCompleted += IconDL_DownloadDataCompleted;
+					icon.DownloadFileAsync(iconUri, toolsVFolder + "GTAV.ico");
+					icon.DownloadFileCompleted += IconDL_DownloadFileCompleted;
 				}
 				catch (Exception ex)
 				{
@@ -264,7 +264,7 @@ namespace ToolsV
 			}
 			else
 			{
-				MainIcon = new System.Drawing.Icon(logPath + "GTAV.ico");
+				MainIcon = new System.Drawing.Icon(toolsVFolder + "GTAV.ico");
 				Icon = MainIcon;
 			}
 
@@ -335,11 +335,11 @@ namespace ToolsV
 			}
 			else
 			{
-				FileInfo toolsVInfo = new FileInfo(migrationPath + "\\GTAV Migration Tool.exe");
-				double toolsVSize = toolsVInfo.Length;
-				var toolsVInKB = (toolsVSize / 1000);
+				FileInfo migrationToolInfo = new FileInfo(migrationPath + "\\GTAV Migration Tool.exe");
+				double migrationToolSize = migrationToolInfo.Length;
+				var migrationToolInKB = (migrationToolSize / 1000);
 
-				if (toolsVInKB < 237)
+				if (migrationToolInKB < 237)
 				{
 					statusLabel.Text = "Download error (file size does not match).";
 					File.Delete(migrationPath + "\\GTAV Migration Tool.exe");
@@ -567,7 +567,7 @@ namespace ToolsV
 			Environment.Exit(0);
 		}
 
-		private void IconDL_DownloadDataCompleted(object sender, AsyncCompletedEventArgs e)
+		private void IconDL_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
 		{
 			IconDownloaded = true;
 			Icon = new System.Drawing.Icon(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ToolsV\\GTAV.ico");
