@@ -577,18 +577,18 @@ namespace ToolsV
 		{
 			if (e.Error != null) return; // No version.txt was downloaded, so there is nothing to compare.
 			string txtPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ToolsV";
-			string ytv = File.ReadAllText(txtPath + "\\version.txt");
-			string crv = Settings.Default.AppVersion;
+			string latest = File.ReadAllText(txtPath + "\\version.txt");
+			string installed = Settings.Default.AppVersion;
 
 			// Versions are compared part by part, so "2.0" is newer than "1.9.5".
-			Version yVer;
-			Version cRVer = new Version(crv);
-			if (!Version.TryParse(ytv, out yVer)) return;
+			Version latestVersion;
+			Version installedVersion = new Version(installed);
+			if (!Version.TryParse(latest, out latestVersion)) return;
 
-			if (yVer > cRVer)
+			if (latestVersion > installedVersion)
 			{
 				DialogResult updateAvailable = MessageBox.Show("A newer version of ToolsV was found.\nWould you like to download it?" +
-														 "\n\nLatest: " + ytv + "\nInstalled: " + crv, "Update available", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+														 "\n\nLatest: " + latest + "\nInstalled: " + installed, "Update available", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
 				if (updateAvailable == DialogResult.Yes)
 				{
 					DownloadUpdaterForm download = new DownloadUpdaterForm(this);

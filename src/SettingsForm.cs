@@ -82,9 +82,9 @@ namespace ToolsV
             string currentVersion = Settings.Default.AppVersion;
 
             // Versions are compared part by part, so "2.0" is newer than "1.9.5".
-            Version Ver1;  // Result: ToolsV file found online
-            Version Ver2 = new Version(currentVersion);  // Result: ToolsV file installed
-            if (!Version.TryParse(fromFile, out Ver1))
+            Version latestVersion;  // Result: ToolsV file found online
+            Version installedVersion = new Version(currentVersion);  // Result: ToolsV file installed
+            if (!Version.TryParse(fromFile, out latestVersion))
             {
                 MessageBox.Show("The version file holds no version: " + fromFile, "Error",
                         MessageBoxButtons.OK,
@@ -92,7 +92,7 @@ namespace ToolsV
                 return;
             }
 
-            if (Ver1 > Ver2) // If version on server is higher that current version
+            if (latestVersion > installedVersion) // If version on server is higher that current version
             {
                 DialogResult result = MessageBox.Show("A newer version of ToolsV was found." +
                     "\nWould you like to download it?" + "\n\n" +
@@ -109,14 +109,14 @@ namespace ToolsV
                     File.WriteAllText(Destination + @"\Info.txt", Application.ExecutablePath);
                 }
             }
-            else if (Ver1 < Ver2) // If version on server is lower that current version
+            else if (latestVersion < installedVersion) // If version on server is lower that current version
             {
                 MessageBox.Show("You have a pre-release version of the program. " +
                     "\nLatest: " + fromFile + "\n" +
                     "Installed: " + currentVersion,
                     "Pre-release version installed", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            else if (Ver1 == Ver2) // If version on server is equal to current version
+            else if (latestVersion == installedVersion) // If version on server is equal to current version
             {
                 MessageBox.Show("You have the latest version of the program." +
                     "\nLatest: " + fromFile + "\n" +
