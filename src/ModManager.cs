@@ -15,8 +15,6 @@ namespace ToolsV
         private String InstallFolder = "";
         private String[] GTADirFiles = null;
         private String[] GTADisabledDirFiles = null;
-        private String[] GTAFilesCopy = null;
-        private String[] GTADisabledFilesCopy = null;
         private String DisabledModFolder = null;
         private List<Object> ModItemsEnabled;
         private List<Object> ModItemsDisabled;
@@ -83,9 +81,6 @@ namespace ToolsV
         {
             GTADirFiles = Directory.GetFiles(InstallFolder);
             GTADisabledDirFiles = Directory.GetFiles(InstallFolder + "\\ToolsV_Mods");
-            // The copies point to the same arrays, so index i matches in both.
-            GTAFilesCopy = GTADirFiles;
-            GTADisabledFilesCopy = GTADisabledDirFiles;
         }
 
         private void AddModItems()
@@ -96,7 +91,7 @@ namespace ToolsV
                 if (GTADirFiles[i].EndsWith(".asi"))
                 {
                     // Strips the folder prefix: "C:\Game\x.asi" becomes "x.asi".
-                    string CleanModName = Path.GetFileName(GTAFilesCopy[i]);
+                    string CleanModName = Path.GetFileName(GTADirFiles[i]);
                     listEnabled.Items.Add(CleanModName);
                 }
             }
@@ -106,7 +101,7 @@ namespace ToolsV
             {
                 if (GTADisabledDirFiles.Length != 0)
                 {
-                    string CleanModName = Path.GetFileName(GTADisabledFilesCopy[i]);
+                    string CleanModName = Path.GetFileName(GTADisabledDirFiles[i]);
                     listDisabled.Items.Add(CleanModName);
                 }
             }
